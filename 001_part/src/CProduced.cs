@@ -83,6 +83,7 @@ public partial class CProduced : IDisposable
                     cProduced_Bar_Entry.m_ElementName = ElementName;
                 }
             }
+            this.Store(producedData, filename);
         }
     }
 
@@ -213,6 +214,31 @@ public partial class CProduced : IDisposable
             return flag;
         }
         return true;
+    }
+
+    /// <summary>
+    /// Returns null when the file is missing or cannot be read.
+    /// </summary>
+    public CProduced_Data Load(string filename)
+    {
+        System.IO.FileStream fileStream = null;
+        System.Xml.Serialization.XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer(typeof(CProduced_Data));
+        try
+        {
+            fileStream = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            return (CProduced_Data)xmlSerializer.Deserialize(fileStream);
+        }
+        catch (System.Exception)
+        {
+            return null;
+        }
+        finally
+        {
+            if (fileStream != null)
+            {
+                fileStream.Close();
+            }
+        }
     }
 
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

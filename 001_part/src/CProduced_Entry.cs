@@ -95,6 +95,22 @@ public class CProduced_Entry : IDisposable
         this.m_strColor = color;
     }
 
+    /// <summary>
+    /// Start time = now, in the sortable "s" format.
+    /// </summary>
+    public void SetStartTime()
+    {
+        this.m_TimeOfStartSignal = DateTime.Now.ToString("s");
+    }
+
+    /// <summary>
+    /// End time = the machine's suspend time when one is given, else now, in the sortable "s" format.
+    /// </summary>
+    public void SetEndTime(ValueType machineSuspendTime)
+    {
+        DateTime endTime = machineSuspendTime != null ? (DateTime)machineSuspendTime : DateTime.Now;
+        this.m_TimeOfEndSignal = endTime.ToString("s");
+    }
 
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {

@@ -1,0 +1,20 @@
+/// <summary>
+/// Default values of a new tapped hole, written as XML attributes.
+/// </summary>
+public class NewBasicElementTapedHoleDefaultValues
+{
+
+    [System.Xml.Serialization.XmlAttribute("Diameter")]
+    public double Diameter;
+
+
+    public unsafe void GetData(CNewBasicElement* rElement)
+    {
+        rElement->Diameter = this.Diameter;
+    }
+
+    public unsafe void SetData(CNewBasicElement* rElement)
+    {
+        this.Diameter = rElement->Diameter;
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Common base of the saved window settings.
+/// </summary>
+public class Setting
+{
+}
