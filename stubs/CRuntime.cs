@@ -91,6 +91,18 @@ internal partial class Module1 {
         return 0;
     }
 
+    /// <summary>
+    /// A static native object: made on the first call, the same address on every call after.
+    /// </summary>
+    private static unsafe void* StaticObject(ref int address, uint size) {
+        lock (heapLock) {
+            if (address == 0) {
+                address = (int)@new(size);
+            }
+        }
+        return (void*)address;
+    }
+
     internal static unsafe int _atexit_m(delegate*<void> func) {
         AppDomain.CurrentDomain.ProcessExit += (sender, args) => func();
         return 0;

@@ -968,4 +968,39 @@ internal partial class Module1 {
             (*(int*)(e)) = (0);
         }
     }
+
+    internal static unsafe CVektor* hjy(CVektor* e, CVektor* src) { *e = *src; return e; }
+
+    internal static unsafe CCamVector* hkq(CCamVector* e, CCamVector* src) { *e = *src; return e; }
+
+    internal static unsafe CCurveElement* hjt(CCurveElement* e, CCurveElement* src) { *e = *src; return e; }
+
+    internal static unsafe CMachiningSetting* hhz(CMachiningSetting* e, CMachiningSetting* src) { *e = *src; return e; }
+
+    internal static unsafe void hky(CProfilDaten* e) { }
+
+    internal static unsafe CContourClamp_Pbx* eva(CContourClamp_Pbx* e) { *e = default(CContourClamp_Pbx); return e; }
+
+    /// <summary>
+    /// Keeps the chosen clamping position in the int at 156, just before the list control at 160.
+    /// </summary>
+    internal static unsafe void etq(CAufspannpositionDialog* e, int nPosition) { (*(int*)((byte*)(e) + 156)) = (nPosition); }
+
+    internal static unsafe void ehc() { }
+
+    private static int eryMap;
+
+    private static int esqMap;
+
+    private static int etaMap;
+
+    private static int etlMap;
+
+    internal static unsafe AFX_MSGMAP* ery() { return (AFX_MSGMAP*)StaticObject(ref eryMap, 8); }
+
+    internal static unsafe AFX_MSGMAP* esq() { return (AFX_MSGMAP*)StaticObject(ref esqMap, 8); }
+
+    internal static unsafe AFX_MSGMAP* eta() { return (AFX_MSGMAP*)StaticObject(ref etaMap, 8); }
+
+    internal static unsafe AFX_MSGMAP* etl() { return (AFX_MSGMAP*)StaticObject(ref etlMap, 8); }
 }
