@@ -2,6 +2,8 @@
 // AdsCreateVarHandle, the stand-in's own setup call, opens one.
 using System.Collections.Generic;
 
+internal struct CAdsOcx { }
+
 internal partial class Module1 {
 
     internal static readonly Dictionary<int, List<int>> AdsOpenHandles = new Dictionary<int, List<int>>();

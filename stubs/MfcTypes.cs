@@ -21,7 +21,6 @@ internal struct _IMAGELIST { }
 internal struct tagVARIANT { }
 internal struct _variant_t { }
 internal struct _bstr_t { }
-internal struct CAdsOcx { }
 internal struct ax { }
 internal struct ba { }
 internal struct bb { }
