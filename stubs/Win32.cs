@@ -26,6 +26,9 @@ internal partial class Module1 {
 
     internal static readonly HashSet<int> PressedKeys = new HashSet<int>();
 
+    /// <summary>Keys whose toggle bit (the low bit of GetKeyState) is set.</summary>
+    internal static readonly HashSet<int> ToggledKeys = new HashSet<int>();
+
     private static int lastHandle = 0x100;
 
     /// <summary>
@@ -88,7 +91,7 @@ internal partial class Module1 {
     }
 
     internal static short GetKeyState(int nVirtKey) {
-        return PressedKeys.Contains(nVirtKey) ? unchecked((short)0x8000) : (short)0;
+        return (short)((PressedKeys.Contains(nVirtKey) ? unchecked((short)0x8000) : 0) | (ToggledKeys.Contains(nVirtKey) ? 1 : 0));
     }
 
     /// <summary>

@@ -59,6 +59,9 @@ public unsafe class DialogTests
             Assert.Equal(1, Module1.etb(box, KeyDown(edit, key)));
         }
         Assert.Equal(0, Module1.etb(box, KeyDown(edit, 65)));
+        Module1.ToggledKeys.Add(17);
+        Assert.Equal(0, Module1.etb(box, KeyDown(edit, 65)));
+        Module1.ToggledKeys.Remove(17);
         Module1.PressedKeys.Add(17);
         Assert.Equal(1, Module1.etb(box, KeyDown(edit, 65)));
         Module1.PressedKeys.Remove(17);

@@ -81,7 +81,7 @@ public class ProducedTests : IDisposable
     }
 
     [Fact]
-    public void BarListTakenOverOrFiltered()
+    public void BarListTakenOverOrMerged()
     {
         List<CProduced_Bar_Entry> first = new List<CProduced_Bar_Entry> { new CProduced_Bar_Entry("B1", 1), new CProduced_Bar_Entry("B2", 1) };
         Profile(false, 1, bars: first);
@@ -90,7 +90,7 @@ public class ProducedTests : IDisposable
         List<CProduced_Bar_Entry> second = new List<CProduced_Bar_Entry> { new CProduced_Bar_Entry("B2", 1), new CProduced_Bar_Entry("B3", 1) };
         Profile(false, 2, bars: second);
         Assert.Equal(new[] { "B3" }, second.Select(b => b.m_ElementName));
-        Assert.Equal(new[] { "B1", "B2" }, Read().m_ProducedProfileList[0].m_ProducedBarList.Select(b => b.m_ElementName));
+        Assert.Equal(new[] { "B1", "B2", "B3" }, Read().m_ProducedProfileList[0].m_ProducedBarList.Select(b => b.m_ElementName));
     }
 
     [Fact]

@@ -145,9 +145,9 @@ public partial class CProduced : IDisposable
         {
             cProduced_Entry.SetStartTime();
         }
-        // When the entry already has bars, matching bars are only removed from the caller's list
-        // and nothing is added to the entry. Only an empty entry takes over barList, and it keeps
-        // the caller's list instance itself.
+        // When the entry already has bars, matching bars are removed from the caller's list and the
+        // rest are added to the entry. An empty entry takes over barList, and it keeps the caller's
+        // list instance itself.
         if (barList != null)
         {
             if (cProduced_Entry.m_ProducedBarList.Count != 0)
@@ -168,6 +168,7 @@ public partial class CProduced : IDisposable
                         barList.Remove(matchingBar);
                     }
                 }
+                cProduced_Entry.m_ProducedBarList.AddRange(barList);
             }
             else
             {
@@ -204,12 +205,13 @@ public partial class CProduced : IDisposable
             System.Windows.Forms.MessageBox.Show(eOE.Message);
             return false;
         }
-        catch (System.Exception)
+        catch (System.Exception e)
         {
             if (fileStream != null)
             {
                 fileStream.Close();
             }
+            System.Windows.Forms.MessageBox.Show(e.Message);
             flag = false;
             return flag;
         }

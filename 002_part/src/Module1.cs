@@ -710,7 +710,7 @@ internal partial class Module1 {
             if ((nChar == 13) ||	// ENTER
                 (nChar == 46) ||	// ENTF
                 (nChar == 27) || 	// ESC
-                (GetKeyState(17) != 0)) 	// Strg
+                (GetKeyState(17) < 0)) 	// Strg
             {
                 TranslateMessage(pMsg);
                 DispatchMessageA(pMsg);
