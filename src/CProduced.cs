@@ -31,7 +31,7 @@ public partial class CProduced : IDisposable
             CProduced_Entry cProduced_Entry = null;
             foreach (CProduced_Entry entry in producedData.m_ProducedBarList)
             {
-                if (entry.m_ElementName == ElementName && entry.m_nElementCount == (long)nElementCount)
+                if (entry.m_ElementName == ElementName && entry.m_nElementCount == nElementCount)
                 {
                     cProduced_Entry = entry;
                     break;
@@ -57,7 +57,7 @@ public partial class CProduced : IDisposable
             cProduced_Entry.m_strColor = color;
             // The count is set from the list just before storing so that it matches the number of
             // entries written.
-            producedData.m_nProducedBar_Count = (long)producedData.m_ProducedBarList.Count;
+            producedData.m_nProducedBar_Count = producedData.m_ProducedBarList.Count;
             this.Store(producedData, filename);
         }
         else if (stabName.Length > 0)
@@ -105,7 +105,7 @@ public partial class CProduced : IDisposable
             {
                 // Only entries that are running (start time set, end time empty) match, so
                 // finished runs are never reused.
-                if (entry.m_ElementName.CompareTo(ElementName) == 0 && entry.m_nElementCount == (long)nElementCount && entry.m_Jobname.CompareTo(jobName) == 0 && entry.m_TimeOfStartSignal.Length > 0 && entry.m_TimeOfEndSignal.Length == 0)
+                if (entry.m_ElementName.CompareTo(ElementName) == 0 && entry.m_nElementCount == nElementCount && entry.m_Jobname.CompareTo(jobName) == 0 && entry.m_TimeOfStartSignal.Length > 0 && entry.m_TimeOfEndSignal.Length == 0)
                 {
                     cProduced_Entry = entry;
                     break;
@@ -126,7 +126,7 @@ public partial class CProduced : IDisposable
             for (int i = 0; i < producedData.m_ProducedProfileList.Count; i++)
             {
                 cProduced_Entry = producedData.m_ProducedProfileList[i];
-                if (cProduced_Entry.m_ElementName.CompareTo(ElementName) == 0 && cProduced_Entry.m_nElementCount == (long)nElementCount && cProduced_Entry.m_Jobname.CompareTo(jobName) == 0 && cProduced_Entry.m_TimeOfStartSignal.Length > 0 && cProduced_Entry.m_TimeOfEndSignal.Length == 0)
+                if (cProduced_Entry.m_ElementName.CompareTo(ElementName) == 0 && cProduced_Entry.m_nElementCount == nElementCount && cProduced_Entry.m_Jobname.CompareTo(jobName) == 0 && cProduced_Entry.m_TimeOfStartSignal.Length > 0 && cProduced_Entry.m_TimeOfEndSignal.Length == 0)
                 {
                     producedData.m_ProducedProfileList.Remove(cProduced_Entry);
                     // Moves the index back after a removal so the item that shifted into this slot
@@ -177,17 +177,15 @@ public partial class CProduced : IDisposable
         }
         cProduced_Entry.m_Jobname = jobName;
         cProduced_Entry.m_ObjektName = objektName;
-        producedData.m_nProducedProfile_Count = (long)producedData.m_ProducedProfileList.Count;
+        producedData.m_nProducedProfile_Count = producedData.m_ProducedProfileList.Count;
         this.Store(producedData, filename);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Store(CProduced_Data Produced_Data, string filename)
     {
-        System.IO.FileStream fileStream;
-        bool flag;
+        System.IO.FileStream fileStream = null;
         System.Xml.Serialization.XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer(typeof(CProduced_Data));
-        fileStream = null;
         try
         {
             // FileMode.Create empties an existing file first, so a failure during serialization
@@ -212,8 +210,7 @@ public partial class CProduced : IDisposable
                 fileStream.Close();
             }
             System.Windows.Forms.MessageBox.Show(e.Message);
-            flag = false;
-            return flag;
+            return false;
         }
         return true;
     }
@@ -250,6 +247,6 @@ public partial class CProduced : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

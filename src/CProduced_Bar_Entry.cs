@@ -36,29 +36,26 @@ public class CProduced_Bar_Entry : IDisposable
         this.m_ElementName = ElementName;
         this.m_nElementCount = nElementCount;
         this.m_strArtikelnummer = jobName;
-        string str = "";
-        this.m_strUID = str;
-        this.m_strPosition = str;
+        this.m_strUID = "";
+        this.m_strPosition = "";
     }
 
     public CProduced_Bar_Entry(string ElementName, int nElementCount)
     {
         this.m_ElementName = ElementName;
         this.m_nElementCount = nElementCount;
-        string str = "";
-        this.m_strArtikelnummer = str;
-        this.m_strUID = str;
-        this.m_strPosition = str;
+        this.m_strArtikelnummer = "";
+        this.m_strUID = "";
+        this.m_strPosition = "";
     }
 
     public CProduced_Bar_Entry()
     {
-        string str = "";
-        this.m_ElementName = str;
+        this.m_ElementName = "";
         this.m_nElementCount = 0L;
-        this.m_strArtikelnummer = str;
-        this.m_strUID = str;
-        this.m_strPosition = str;
+        this.m_strArtikelnummer = "";
+        this.m_strUID = "";
+        this.m_strPosition = "";
     }
 
     /// <summary>
@@ -84,6 +81,6 @@ public class CProduced_Bar_Entry : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

@@ -28,8 +28,8 @@ public class CProduced_Data : IDisposable
     {
         this.m_ProducedBarList = new System.Collections.Generic.List<CProduced_Entry>();
         this.m_ProducedProfileList = new System.Collections.Generic.List<CProduced_Entry>();
-        this.m_nProducedBar_Count = (long)0;
-        this.m_nProducedProfile_Count = (long)0;
+        this.m_nProducedBar_Count = 0;
+        this.m_nProducedProfile_Count = 0;
     }
 
 
@@ -40,6 +40,6 @@ public class CProduced_Data : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

@@ -61,20 +61,17 @@ public class CProduced_Entry : IDisposable
     /// </summary>
     public CProduced_Entry(string ElementName, string ArtikelNr, int bgCount, int nElementCount, string jobName, bool bManReadyMessage)
     {
-        string str = "";
-        this.init(ElementName, ArtikelNr, bgCount, nElementCount, jobName, str, str, str, bManReadyMessage);
+        this.init(ElementName, ArtikelNr, bgCount, nElementCount, jobName, "", "", "", bManReadyMessage);
     }
 
     public CProduced_Entry(string ElementName, string ArtikelNr, int bgCount, int nElementCount, bool bManReadyMessage)
     {
-        string str = "";
-        this.init(ElementName, ArtikelNr, bgCount, nElementCount, str, str, str, str, bManReadyMessage);
+        this.init(ElementName, ArtikelNr, bgCount, nElementCount, "", "", "", "", bManReadyMessage);
     }
 
     public CProduced_Entry()
     {
-        string str = "";
-        this.init(str, str, 0, 0, str, str, str, str, false);
+        this.init("", "", 0, 0, "", "", "", "", false);
     }
 
     /// <summary>
@@ -86,7 +83,7 @@ public class CProduced_Entry : IDisposable
         this.m_Artikel = ArtikelNr;
         this.m_ProducedBarList = new System.Collections.Generic.List<CProduced_Bar_Entry>();
         this.m_ElementName = ElementName;
-        this.m_nElementCount = (long)nElementCount;
+        this.m_nElementCount = nElementCount;
         this.m_Jobname = jobName;
         this.m_TimeOfStartSignal = timeOfStartSignal;
         this.m_TimeOfEndSignal = timeOfEndSignal;
@@ -119,6 +116,6 @@ public class CProduced_Entry : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

@@ -61,7 +61,7 @@ public class NewBasicElementDefaultValues
         // The stored kind is one-based, so subtracting 1 makes kind 1 map to case 0 (circle) and
         // kind 10 map to case 9 (line). Kinds outside 1 to 10 match no case and leave the element
         // unchanged.
-        switch (*(int*)((byte*)(void*)rElement + 1072) - 1)
+        switch (rElement->Kind - 1)
         {
             case 0:
                 {
@@ -127,7 +127,7 @@ public class NewBasicElementDefaultValues
     /// </summary>
     public unsafe void SetDefaultValues(CNewBasicElement* rElement)
     {
-        switch (*(int*)((byte*)(void*)rElement + 1072) - 1)
+        switch (rElement->Kind - 1)
         {
             case 0:
                 {

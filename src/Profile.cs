@@ -65,12 +65,12 @@ public class Profile
         // A new profile defaults to version 4.0.
         this.ProfileVersion = 4.0;
         // A value of -1 marks that no DXF rotation has been chosen.
-        this.DxfRotation = (long)-1;
+        this.DxfRotation = -1;
         this.DxfMirrow = false;
         this.BarSequenze_Optimized = false;
         // An index pair of -1 means no optimized bar range is set.
-        this.BarSequenze_Optimized_IndexStart = (long)-1;
-        this.BarSequenze_Optimized_IndexEnd = (long)-1;
+        this.BarSequenze_Optimized_IndexStart = -1;
+        this.BarSequenze_Optimized_IndexEnd = -1;
         // Surfaces is always created, so its Inside and Outside are never null by default.
         this.Surfaces = new SurfacesData();
     }

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 /// <summary>
 /// Coating and colour of one profile side.
 /// </summary>
@@ -35,10 +33,9 @@ public class Surface
     /// </summary>
     public Surface()
     {
-        string str = "";
-        this.CoatingID = str;
-        this.Coating = str;
-        this.ColourID = str;
-        this.Colour = str;
+        this.CoatingID = "";
+        this.Coating = "";
+        this.ColourID = "";
+        this.Colour = "";
     }
 }
