@@ -29,7 +29,7 @@ internal partial class Module1 {
 
 
         if (nIndex >= 0 && nIndex < (*(int*)((byte*)(e) + 8)))
-            return (CObject**)(&((((byte*)(*(int*)((byte*)(e) + 4)))))[((int)(nIndex)) * (4)]);
+            return (CObject**)(&((((byte*)(*(int*)((byte*)(e) + 4)))))[nIndex * 4]);
         AfxThrowInvalidArgException();
 
         return null;//Ergebnis
@@ -57,11 +57,10 @@ internal partial class Module1 {
     internal static unsafe CStoerkonturVariable* eia(CStoerkonturVariable* e, CStoerkonturVariable* StoerkonturVariable) {
         Module1.hhc((ATL.at*)((byte*)(e) + 4), (ATL.at*)((byte*)(StoerkonturVariable) + 4));
 
-        int hrReturn;
-        hrReturn = VariantCopy((tagVARIANT*)(((byte*)(e) + 8)), (tagVARIANT*)(((byte*)(StoerkonturVariable) + 8)));
+        int hr = VariantCopy((tagVARIANT*)(((byte*)(e) + 8)), (tagVARIANT*)(((byte*)(StoerkonturVariable) + 8)));
 
-        if (hrReturn < 0)
-            _com_issue_error(hrReturn);
+        if (hr < 0)
+            _com_issue_error(hr);
         return e;
     }
 
@@ -109,32 +108,22 @@ internal partial class Module1 {
     internal static unsafe void ela(CCoordinateSystemIdentifer* e) { Module1.hhb((ATL.at*)((byte*)(e) + 8)); }
 
     internal static unsafe CPresetting* ell(CPresetting* e, CPresetting* Presetting) {
-        {
-            dp* i;
-            {
-                dn* p;
-                p = (dn*)((byte*)(Presetting) + 4);
-                dp* s;
-                {
-                    dn* t;
-                    t = (dn*)((byte*)(e) + 4);
-                    // Each array is copied only when source and destination differ. The
-                    // destination's buffer pointer at offset 4 is read after eqx runs with the
-                    // source count, because that call may replace it.
-                    if ((nint)(t) != (nint)(p)) {
-                        Module1.eqx(t, (*(int*)((byte*)(p) + 8)), -1);
-                        Module1.eqy((CClampPresetting*)(*(int*)((byte*)(t) + 4)), (CClampPresetting*)(*(int*)((byte*)(p) + 4)), (*(int*)((byte*)(p) + 8)));
-                    }
-                }
-                // The second array at offset 24 follows the same guard-then-copy order as the
-                // first.
-                i = (dp*)((byte*)(Presetting) + 24);
-                s = (dp*)((byte*)(e) + 24);
-                if ((nint)(s) != (nint)(i)) {
-                    Module1.eqz(s, (*(int*)((byte*)(i) + 8)), -1);
-                    Module1.era((CMachiningSetting*)(*(int*)((byte*)(s) + 4)), (CMachiningSetting*)(*(int*)((byte*)(i) + 4)), (*(int*)((byte*)(i) + 8)));
-                }
-            }
+        dn* pSrcClamps = (dn*)((byte*)(Presetting) + 4);
+        dn* pDestClamps = (dn*)((byte*)(e) + 4);
+        // Each array is copied only when source and destination differ. The
+        // destination's buffer pointer at offset 4 is read after eqx runs with the
+        // source count, because that call may replace it.
+        if ((nint)(pDestClamps) != (nint)(pSrcClamps)) {
+            Module1.eqx(pDestClamps, (*(int*)((byte*)(pSrcClamps) + 8)), -1);
+            Module1.eqy((CClampPresetting*)(*(int*)((byte*)(pDestClamps) + 4)), (CClampPresetting*)(*(int*)((byte*)(pSrcClamps) + 4)), (*(int*)((byte*)(pSrcClamps) + 8)));
+        }
+        // The second array at offset 24 follows the same guard-then-copy order as the
+        // first.
+        dp* pSrcMachinings = (dp*)((byte*)(Presetting) + 24);
+        dp* pDestMachinings = (dp*)((byte*)(e) + 24);
+        if ((nint)(pDestMachinings) != (nint)(pSrcMachinings)) {
+            Module1.eqz(pDestMachinings, (*(int*)((byte*)(pSrcMachinings) + 8)), -1);
+            Module1.era((CMachiningSetting*)(*(int*)((byte*)(pDestMachinings) + 4)), (CMachiningSetting*)(*(int*)((byte*)(pSrcMachinings) + 4)), (*(int*)((byte*)(pSrcMachinings) + 8)));
         }
         return e;
     }
@@ -151,15 +140,13 @@ internal partial class Module1 {
         //Assignment operator
         Module1.ell((CPresetting*)(e), (CPresetting*)(Presetting));
         (*(double*)((byte*)(e) + 48)) = (*(double*)((byte*)(Presetting) + 48));
-        cm* i;
-        i = (cm*)((byte*)(Presetting) + 56);
-        cm* p;
-        p = (cm*)((byte*)(e) + 56);
+        cm* pSrcVectors = (cm*)((byte*)(Presetting) + 56);
+        cm* pDestVectors = (cm*)((byte*)(e) + 56);
         // Like the arrays in ell, the buffer at offset 4 is read only after eqn has run with the
         // source count.
-        if ((nint)(p) != (nint)(i)) {
-            Module1.eqn(p, (*(int*)((byte*)(i) + 8)), -1);
-            Module1.eqo((CVektor*)(*(int*)((byte*)(p) + 4)), (CVektor*)(*(int*)((byte*)(i) + 4)), (*(int*)((byte*)(i) + 8)));
+        if ((nint)(pDestVectors) != (nint)(pSrcVectors)) {
+            Module1.eqn(pDestVectors, (*(int*)((byte*)(pSrcVectors) + 8)), -1);
+            Module1.eqo((CVektor*)(*(int*)((byte*)(pDestVectors) + 4)), (CVektor*)(*(int*)((byte*)(pSrcVectors) + 4)), (*(int*)((byte*)(pSrcVectors) + 8)));
         }
         return e;
     }
@@ -180,26 +167,20 @@ internal partial class Module1 {
     }
 
     internal static unsafe CGeoCurveElement* emn(CGeoCurveElement* e, CGeoCurveElement* GeoCurveElement) {
-        {
-            CGeoLineElement* i;
-            CGeoLineElement* p;
-            int s;
-            // The type at offset 8 is copied first. Type 1 copies the arc part at 16 and type 2
-            // copies the line part at 328; any other type copies nothing else.
-            int Equivalent2 = (*(int*)((byte*)(GeoCurveElement) + 8));
-            (*(int*)((byte*)(e) + 8)) = (Equivalent2);
-            s = Equivalent2;
-            if (s != 1) {
-                if (s == 2) {
-                    p = (CGeoLineElement*)((byte*)(GeoCurveElement) + 328);
-                    i = (CGeoLineElement*)((byte*)(e) + 328);
-                    Module1.hkq((CCamVector*)(i), (CCamVector*)(p));
-                    Module1.hkq((CCamVector*)((byte*)(i) + 104), (CCamVector*)((byte*)(p) + 104));
-                }
+        // The type at offset 8 is copied first. Type 1 copies the arc part at 16 and type 2
+        // copies the line part at 328; any other type copies nothing else.
+        int nType = (*(int*)((byte*)(GeoCurveElement) + 8));
+        (*(int*)((byte*)(e) + 8)) = (nType);
+        if (nType != 1) {
+            if (nType == 2) {
+                CGeoLineElement* pSrcLine = (CGeoLineElement*)((byte*)(GeoCurveElement) + 328);
+                CGeoLineElement* pDestLine = (CGeoLineElement*)((byte*)(e) + 328);
+                Module1.hkq((CCamVector*)(pDestLine), (CCamVector*)(pSrcLine));
+                Module1.hkq((CCamVector*)((byte*)(pDestLine) + 104), (CCamVector*)((byte*)(pSrcLine) + 104));
             }
-            else {
-                Module1.emi((CGeoArcElement*)((byte*)(e) + 16), (CGeoArcElement*)((byte*)(GeoCurveElement) + 16));
-            }
+        }
+        else {
+            Module1.emi((CGeoArcElement*)((byte*)(e) + 16), (CGeoArcElement*)((byte*)(GeoCurveElement) + 16));
         }
         return e;
     }
@@ -245,93 +226,92 @@ internal partial class Module1 {
     /// passed to hhu exactly once.
     /// </summary>
     internal static unsafe void enp(CAdsOcxDialog_Pbx* e) {
-        CAdsOcx* m;
-        m = (CAdsOcx*)(Module1.hhn((CWnd*)(e), 1822));
-        if (m != null) {
+        CAdsOcx* pAdsOcx = (CAdsOcx*)(Module1.hhn((CWnd*)(e), 1822));
+        if (pAdsOcx != null) {
             int nControl;
             nControl = (*(int*)((byte*)(e) + 160));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 156));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 192));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 196));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 204));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 164));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 168));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 172));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 176));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 180));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 184));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 188));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 208));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 212));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 216));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 220));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 224));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 228));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 232));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 236));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             nControl = (*(int*)((byte*)(e) + 240));
             if (nControl != 0) {
-                hhu(m, nControl);
+                hhu(pAdsOcx, nControl);
             }
             (*(int*)((byte*)(e) + 192)) = (0);
             (*(int*)((byte*)(e) + 196)) = (0);
@@ -358,11 +338,9 @@ internal partial class Module1 {
     internal static unsafe void enq(std.bu* e) { Module1.delete((void*)(*(int*)(e))); }
 
     internal static unsafe std.bs* enr(std.bs* e, std.bx* _Parg, std.bz* _Al) {
-        {
-            (*(int*)(e)) = (0);
-            (*(int*)((byte*)(e) + 4)) = (0);
-            *(int*)e = (int)(Module1.eob((std.ca*)(e)));
-        }
+        (*(int*)(e)) = (0);
+        (*(int*)((byte*)(e) + 4)) = (0);
+        *(int*)e = (int)(Module1.eob((std.ca*)(e)));
         return e;
     }
 
@@ -376,21 +354,18 @@ internal partial class Module1 {
     internal static unsafe std.ck* eoc(std.ck* e, std.cc* _Pnode, std.cg* _Plist) { (*(int*)(e)) = (int)(_Pnode); return e; }
 
     internal static unsafe void eor(cw* e) {
-        {
-            cw.CNode* i;
-            i = (cw.CNode*)(*(int*)((byte*)(e) + 4));
-            if (i != null) {
-                do {
-                    i = (cw.CNode*)(*(int*)(i));
-                } while (i != null);
-            }
-            (*(int*)((byte*)(e) + 12)) = (0);
-            (*(int*)((byte*)(e) + 16)) = (0);
-            (*(int*)((byte*)(e) + 8)) = (0);
-            (*(int*)((byte*)(e) + 4)) = (0);
-            Module1.hjj((*(int*)((byte*)(e) + 20)));
-            (*(int*)((byte*)(e) + 20)) = (0);
+        cw.CNode* pNode = (cw.CNode*)(*(int*)((byte*)(e) + 4));
+        if (pNode != null) {
+            do {
+                pNode = (cw.CNode*)(*(int*)(pNode));
+            } while (pNode != null);
         }
+        (*(int*)((byte*)(e) + 12)) = (0);
+        (*(int*)((byte*)(e) + 16)) = (0);
+        (*(int*)((byte*)(e) + 8)) = (0);
+        (*(int*)((byte*)(e) + 4)) = (0);
+        Module1.hjj((*(int*)((byte*)(e) + 20)));
+        (*(int*)((byte*)(e) + 20)) = (0);
     }
 
     /// <summary>
@@ -440,19 +415,19 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.cc* epm(uint _Count, std.cc* __unnamed001) {
-        void* cc = null;
+        void* pNodes = null;
         if (_Count != 0)
         {
             // The limit keeps the byte count inside a uint: 107374182 * 40 = 4294967280 fits,
             // while 107374183 * 40 = 4294967320 would wrap to a small size. Too large a count or a
             // failed allocation calls hkv and returns null.
-            if (_Count > 107374182u || (cc = Module1.@new(_Count * 40)) == null)
+            if (_Count > 107374182u || (pNodes = Module1.@new(_Count * 40)) == null)
             {
                 Module1.hkv();
                 return null;
             }
         }
-        return (std.cc*)(cc);
+        return (std.cc*)(pNodes);
     }
 
     internal static unsafe void eqo(CVektor* pDest, CVektor* pSrc, int nCount) {
@@ -497,8 +472,8 @@ internal partial class Module1 {
             {
                 // Each chunk is capped at 536870911 elements, so nWrite * 4 = 2147483644 stays
                 // below 2^31 and the int cast in the pointer step stays positive.
-                uint nMaxBytes = 536870911u;
-                nWrite = nLeft < nMaxBytes ? nLeft : nMaxBytes;
+                uint nMaxCount = 536870911u;
+                nWrite = nLeft < nMaxCount ? nLeft : nMaxCount;
                 Module1.hhi(ar, (void*)p, (nWrite * 4));
                 nLeft -= nWrite;
                 p = (int*)(((byte*)(p)) + (int)(nWrite * 4));
@@ -509,8 +484,8 @@ internal partial class Module1 {
             nLeft = (uint)nCount;
             for (int* p = pElements; nLeft > 0; )
             {
-                uint nMaxBytes = 536870911u;
-                nRead = nLeft < nMaxBytes ? nLeft : nMaxBytes;
+                uint nMaxCount = 536870911u;
+                nRead = nLeft < nMaxCount ? nLeft : nMaxCount;
                 // A short read throws an archive exception, so the caller never sees a partly
                 // filled buffer treated as complete.
                 if (Module1.hhh(ar, (void*)p, (nRead * 4)) != (nRead * 4))
@@ -601,18 +576,14 @@ internal partial class Module1 {
     }
 
     internal static unsafe CImageList* erj(CComboBoxEx* e, CImageList* pImageList) {
-        _IMAGELIST* hIMAGELIST;
-        hIMAGELIST = null;
+        _IMAGELIST* hImageList = null;
         // A null image list sends a null handle.
         if (pImageList != null)
         {
-            hIMAGELIST = (_IMAGELIST*)(*(int*)((byte*)(pImageList) + 4));
+            hImageList = (_IMAGELIST*)(*(int*)((byte*)(pImageList) + 4));
         }
 
-        int iReturn;
-        iReturn = SendMessageA((*(int*)((byte*)(e) + 32)), 1024 + 2, (uint)0, hIMAGELIST);
-
-        return hna(iReturn);	// convert to CImageList*
+        return hna(SendMessageA((*(int*)((byte*)(e) + 32)), 1024 + 2, 0u, hImageList));	// convert to CImageList*
     }
 
     internal static unsafe AFX_MSGMAP* erx(CAufspannPosListCtrl* e) {
@@ -728,8 +699,7 @@ internal partial class Module1 {
         if (hlx((CWnd*)e) == -1) {
             return -1;
         }
-        void* lParam;
-        lParam = null;
+        void* lParam = null;
         CFont* pFont = (CFont*)hma(SendMessageA((*(int*)((byte*)(hlh(GetParent((*(int*)((byte*)(e) + 32))))) + 32)), 49u, 0u, 0));
         if (pFont != null) {
             lParam = (void*)(*(int*)((byte*)(pFont) + 4));
@@ -763,30 +733,23 @@ internal partial class Module1 {
     /// so neither key is swallowed.
     /// </summary>
     internal static unsafe int etu(CAufspannpositionDialog* e, tagMSG* pMsg) {
-        int Result;
-
-        int Result1;
+        // RETURN-Key abfangen
+        if ((*(int*)((byte*)(pMsg) + 4)) == 256)	// WM_KEYDOWN
         {
-            // RETURN-Key abfangen
-            if ((*(int*)((byte*)(pMsg) + 4)) == 256)	// WM_KEYDOWN
-            {
-                uint nChar = (uint)(*(int*)((byte*)(pMsg) + 8));
+            uint nChar = (uint)(*(int*)((byte*)(pMsg) + 8));
 
-                if ((nChar == 9) || (nChar == 13))	// TAB bzw. ENTER
-                {	// Focus-Kontrolle des acitven Views durchführen
-                    CWnd* pWnd;
-                    pWnd = hlh(GetFocus());
-                    hlq(pWnd);
-                    if (1 != hlj(pWnd))
-                    {
-                        hlj(pWnd);
-                    }
+            if ((nChar == 9) || (nChar == 13))	// TAB bzw. ENTER
+            {	// Focus-Kontrolle des acitven Views durchführen
+                CWnd* pWnd;
+                pWnd = hlh(GetFocus());
+                hlq(pWnd);
+                if (1 != hlj(pWnd))
+                {
+                    hlj(pWnd);
                 }
             }
-            Result1 = hmg((CDialog*)e, pMsg);
-            Result = Result1;
         }
-        return Result;
+        return hmg((CDialog*)e, pMsg);
     }
 
     internal static unsafe void etv(CAufspannpositionDialog* e) { Module1.etq(e, 1); }
@@ -799,7 +762,7 @@ internal partial class Module1 {
 
     internal static unsafe int* euc(cp* e, int nIndex) {
         if (nIndex >= 0 && nIndex < (*(int*)((byte*)(e) + 8)))
-            return (int*)(&((((byte*)(*(int*)((byte*)(e) + 4)))))[((int)(nIndex)) * (4)]);
+            return (int*)(&((((byte*)(*(int*)((byte*)(e) + 4)))))[nIndex * 4]);
         AfxThrowInvalidArgException();
 
         return null;
@@ -842,7 +805,7 @@ internal partial class Module1 {
 
     internal static unsafe CMagazinePlaceMainData* eui(da* e, int nIndex) {
         if (nIndex >= 0 && nIndex < (*(int*)((byte*)(e) + 8)))
-            return (CMagazinePlaceMainData*)(&((((byte*)(*(int*)((byte*)(e) + 4)))))[((int)(nIndex)) * (104)]);
+            return (CMagazinePlaceMainData*)(&((((byte*)(*(int*)((byte*)(e) + 4)))))[nIndex * 104]);
         AfxThrowInvalidArgException();
 
         return null;
@@ -855,8 +818,8 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe _variant_t* euj(_variant_t* e, double dblSrc) {
         int hr;
-        ushort lReturn = (*(ushort*)(e));
-        if (lReturn == 5) { (*(double*)((byte*)(e) + 8)) = (dblSrc); } else if (lReturn == 7) { (*(double*)((byte*)(e) + 8)) = (dblSrc); } else
+        ushort vt = (*(ushort*)(e));
+        if (vt == 5) { (*(double*)((byte*)(e) + 8)) = (dblSrc); } else if (vt == 7) { (*(double*)((byte*)(e) + 8)) = (dblSrc); } else
         {
             hr = VariantClear((tagVARIANT*)(e));
             if (hr < 0) { _com_issue_error(hr); }
@@ -871,7 +834,7 @@ internal partial class Module1 {
     /// through egx. If the allocation returns null, the result is null.
     /// </summary>
     internal static unsafe CObject* euw() {
-        CContourClamp_Pbx* d = (CContourClamp_Pbx*)(Module1.@new((uint)(304)));
+        CContourClamp_Pbx* d = (CContourClamp_Pbx*)(Module1.@new(304));
         bool bNotLastUse = false;
         CContourClamp_Pbx* pContourClamp = null;
         try
@@ -894,9 +857,7 @@ internal partial class Module1 {
 
 
     internal static unsafe CRuntimeClass* eux() {
-        {
-            return Module1.hno();
-        }
+        return Module1.hno();
     }
 
     internal static unsafe void evf(CProfilDaten_pArray* e) { Module1.hja((CObArray*)(e)); }
@@ -905,7 +866,7 @@ internal partial class Module1 {
 
     internal static unsafe void evj(bj* e) { Module1.hja((CObArray*)(e)); }
 
-    [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool evm(std.ie* e, std.ie* _Right) {
         return (*(int*)(e)) == (*(int*)(_Right));
     }
@@ -928,7 +889,7 @@ internal partial class Module1 {
         {
             Module1.eug(e, (nIndex + 1), -1);
         }
-        Module1.eia((CStoerkonturVariable*)(((int)(nIndex)) * (24) + ((byte*)((*(int*)((byte*)(e) + 4))))), newElement);
+        Module1.eia((CStoerkonturVariable*)(nIndex * 24 + ((byte*)((*(int*)((byte*)(e) + 4))))), newElement);
     }
 
     internal static unsafe void evq(CStoerkonturVariable* pDest, CStoerkonturVariable* pSrc, int nCount) {
@@ -950,9 +911,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe CRuntimeClass* ewc() {
-        {
-            return Module1.hoc();
-        }
+        return Module1.hoc();
     }
 
     internal static unsafe void ewp(bc* e) { Module1.hja((CObArray*)(e)); }
@@ -961,10 +920,9 @@ internal partial class Module1 {
     /// The field is zeroed after release, so a second call finds 0 and releases nothing.
     /// </summary>
     internal static unsafe void ewx(_bstr_t* e) {
-        uint m_Data;
-        m_Data = (uint)(*(int*)(e));
-        if (m_Data != 0) {
-            Module1.ewz(m_Data);
+        uint data = (uint)(*(int*)(e));
+        if (data != 0) {
+            Module1.ewz(data);
             (*(int*)(e)) = (0);
         }
     }
