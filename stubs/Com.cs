@@ -20,9 +20,9 @@ internal partial class Module1 {
     /// <summary>
     /// Counts the reference count at +8 down and frees the data at 0.
     /// </summary>
-    internal static unsafe void ewz(uint m_Data) {
-        if (--*(int*)(m_Data + 8) == 0) {
-            delete((void*)m_Data);
+    internal static unsafe void ewz(uint data) {
+        if (--*(int*)(data + 8) == 0) {
+            delete((void*)data);
         }
     }
 }
